@@ -36,14 +36,14 @@ namespace Cars.CodeQuality.Rules
                     continue;
                 }
 
-                // A catch with only a type and no variable has nothing to rethrow by name.
-                if (catchStatement.CatchExpression.ExpressionType == ExpressionType.Literal)
+                var catchExpression = catchStatement.CatchExpression as VariableDeclarationExpression;
+                // A catch with only a type, simple or qualified, has no variable to rethrow by name.
+                if (catchExpression == null)
                 {
                     // weak catch
                     continue;
                 }
 
-                var catchExpression = (VariableDeclarationExpression)catchStatement.CatchExpression;
                 // A catch declares at most one variable, so the first declarator is enough.
                 var variableDeclarator = catchExpression.Declarators.FirstOrDefault();
 
