@@ -65,7 +65,12 @@ namespace Cars.CodeQuality.Rules
 
             if (!string.IsNullOrWhiteSpace(xmlFileResource))
             {
-                var document = XDocument.Load(types.GetManifestResourceStream(xmlFileResource));
+                XDocument document;
+                using (var stream = types.GetManifestResourceStream(xmlFileResource))
+                {
+                    document = XDocument.Load(stream);
+                }
+
                 // Only the first RuleGroup is searched; a missing Rules or RuleGroup element
                 // throws here.
                 var ruleKeeper = document.Root.Element("Rules").Element("RuleGroup").Elements("Rule");
