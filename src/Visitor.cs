@@ -57,25 +57,25 @@ namespace Cars.CodeQuality.Rules
         {
             var type = SourceAnalyzer.GetType();
             var xmlFileName = type.Name + ".xml";
-            var types = type.Assembly;
+            var assembly = type.Assembly;
             var xmlFileResource = 
-                types
+                assembly
                 .GetManifestResourceNames()
                 .FirstOrDefault(rn => rn.EndsWith(xmlFileName, StringComparison.OrdinalIgnoreCase));
 
             if (!string.IsNullOrWhiteSpace(xmlFileResource))
             {
                 XDocument document;
-                using (var stream = types.GetManifestResourceStream(xmlFileResource))
+                using (var stream = assembly.GetManifestResourceStream(xmlFileResource))
                 {
                     document = XDocument.Load(stream);
                 }
 
                 // Only the first RuleGroup is searched; a missing Rules or RuleGroup element
                 // throws here.
-                var ruleKeeper = document.Root.Element("Rules").Element("RuleGroup").Elements("Rule");
+                var rules = document.Root.Element("Rules").Element("RuleGroup").Elements("Rule");
                 var rule =
-                    ruleKeeper.FirstOrDefault
+                    rules.FirstOrDefault
                     (
                         (r) =>
                         {
