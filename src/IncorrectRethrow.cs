@@ -63,9 +63,9 @@ namespace Cars.CodeQuality.Rules
                         var currentToken = blockStatement.Tokens.ElementAt(i);
                         // Two tokens after "throw" is taken to be the thrown name, with the
                         // whitespace between them at i + 1.
-                        var tokenA = blockStatement.Tokens.ElementAt(i + 2);
+                        var thrownToken = blockStatement.Tokens.ElementAt(i + 2);
 
-                        if (currentToken.CsTokenType == CsTokenType.Throw && tokenA.Text == variableName)
+                        if (currentToken.CsTokenType == CsTokenType.Throw && thrownToken.Text == variableName)
                         {
                             // One violation is reported for each match, so two such throws give
                             // two violations.
