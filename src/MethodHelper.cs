@@ -19,11 +19,10 @@ namespace Cars.CodeQuality.Rules
         /// </summary>
         public static string Signature(Method method)
         {
-            var methodSignature = 
+            return
                 method == null
                 ? string.Empty
                 : $"{(method.FullNamespaceName ?? string.Empty).Replace("Root.", string.Empty)}({string.Join(", ", (method.Parameters ?? new System.Collections.Generic.List<Parameter>()).Select(GetTypeAndName))})";
-            return methodSignature;
         }
     }
 }
